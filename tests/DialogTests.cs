@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DalviMex;
+using Xunit;
+
+// the dialogs share one display
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DalviMex.Tests
+{
+    public class DialogTests
+    {
+        /// <summary>
+        /// Texts of the message boxes the dialog opened, in order.
+        /// </summary>
+        readonly List<string> messages = new List<string>();
+
+        /// <summary>
+        /// Opens the dialog the way a caller does and runs act once it is shown. Every message box
+        /// is read and closed by a timer, which also closes the dialog after 20 seconds so that no
+        /// test hangs; a dialog that act left open is cancelled.
+        /// </summary>
+        DialogResult Show(Form dialog, Action act)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(20);
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                closer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != dialog).ToList())
+                    {
+                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
+                        box.Close();
+                    }
+                    if (DateTime.Now > deadline)
+                        dialog.Close();
+                };
+                dialog.Shown += delegate
+                {
+                    closer.Start();
+                    act();
+                    if (dialog.DialogResult == DialogResult.None)
+                        dialog.DialogResult = DialogResult.Cancel;
+                };
+                return dialog.ShowDialog();
+            }
+        }
+
+        static T Get<T>(Form dialog, string name) where T : Control
+        {
+            return (T)dialog.Controls[name];
+        }
+
+        /// <summary>
+        /// Asserts that ValidateChildren refuses and that exactly one message box, saying what,
+        /// was shown for it.
+        /// </summary>
+        void AssertRefused(Form dialog, string what)
+        {
+            messages.Clear();
+            Assert.False(dialog.ValidateChildren());
+            Assert.Single(messages);
+            Assert.Contains(what, messages[0]);
+        }
+
+        void AssertAccepted(Form dialog)
+        {
+            messages.Clear();
+            Assert.True(dialog.ValidateChildren());
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void CitySearchGivesTheCityAndTheStateCode()
+        {
+            using (CitySearchForm dialog = new CitySearchForm())
+            {
+                DialogResult result = Show(dialog, delegate
+                {
+                    Get<TextBox>(dialog, "CityEdit").Text = "AUSTIN";
+                    Get<ListBox>(dialog, "statesList").SelectedItem = "TX --TEXAS";
+                    Get<Button>(dialog, "CitySearchButton").PerformClick();
+                });
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal("AUSTIN", dialog.theCity);
+                Assert.Equal("TX", dialog.theState);
+            }
+        }
+
+        [Fact]
+        public void CitySearchRefusesAnEmptyCityAndNoState()
+        {
+            using (CitySearchForm dialog = new CitySearchForm())
+            {
+                Show(dialog, delegate
+                {
+                    TextBox city = Get<TextBox>(dialog, "CityEdit");
+                    ListBox states = Get<ListBox>(dialog, "statesList");
+                    Button search = Get<Button>(dialog, "CitySearchButton");
+
+                    city.Text = "AUSTIN";
+                    AssertRefused(dialog, "did not pick a state");
+                    Assert.False(search.Enabled);
+
+                    states.SelectedIndex = 0;
+                    Assert.True(search.Enabled);
+                    AssertAccepted(dialog);
+
+                    city.Text = "";
+                    AssertRefused(dialog, "did not enter a city name");
+                });
+            }
+        }
+
+        [Fact]
+        public void CityCancelLeavesTheFieldsNull()
+        {
+            using (CitySearchForm dialog = new CitySearchForm())
+            {
+                DialogResult result = Show(dialog, delegate
+                {
+                    Get<TextBox>(dialog, "CityEdit").Text = "AUSTIN";
+                    Get<ListBox>(dialog, "statesList").SelectedIndex = 0;
+                    Get<Button>(dialog, "CityCancelButton").PerformClick();
+                });
+
+                Assert.Equal(DialogResult.Cancel, result);
+                Assert.Null(dialog.theCity);
+                Assert.Null(dialog.theState);
+            }
+        }
+
+        [Fact]
+        public void ServiceSearchGivesTheServiceAndTheStateCodes()
+        {
+            using (ServiceSearchForm dialog = new ServiceSearchForm())
+            {
+                DialogResult result = Show(dialog, delegate
+                {
+                    Get<ListBox>(dialog, "servicesList").SelectedItem = "YF -- TRUNKED FIRE DEPARTMENTS";
+                    Get<ListBox>(dialog, "statesList").SelectedItem = "TX --TEXAS";
+                    Get<Button>(dialog, "SearchButton").PerformClick();
+                });
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal("YF", dialog.theService);
+                Assert.Equal("TX", dialog.theState);
+            }
+        }
+
+        [Fact]
+        public void ServiceSearchRefusesNoServiceAndNoState()
+        {
+            using (ServiceSearchForm dialog = new ServiceSearchForm())
+            {
+                Show(dialog, delegate
+                {
+                    ListBox services = Get<ListBox>(dialog, "servicesList");
+                    ListBox states = Get<ListBox>(dialog, "statesList");
+
+                    states.SelectedIndex = 0;
+                    AssertRefused(dialog, "did not pick a service");
+
+                    services.SelectedIndex = 0;
+                    AssertAccepted(dialog);
+
+                    states.SelectedIndex = -1;
+                    AssertRefused(dialog, "did not pick a state");
+                });
+            }
+        }
+    }
+}
