@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DalviMex;
 using Xunit;
@@ -132,6 +134,51 @@ namespace DalviMex.Tests
                 Assert.Equal(DialogResult.Cancel, result);
                 Assert.Null(dialog.theCity);
                 Assert.Null(dialog.theState);
+            }
+        }
+
+        [Fact]
+        public void FrequencySearchGivesTheFrequencyAndTheStateCode()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            using (FrequencySearchForm dialog = new FrequencySearchForm())
+            {
+                DialogResult result = Show(dialog, delegate
+                {
+                    Get<TextBox>(dialog, "theFrequencyEdit").Text = "155.415";
+                    Get<ListBox>(dialog, "statesList").SelectedItem = "AZ -- ARIZONA";
+                    Get<Button>(dialog, "FreqSearchButton").PerformClick();
+                });
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(155.415m, dialog.theDFrequency);
+                Assert.Equal("AZ", dialog.theState);
+            }
+        }
+
+        [Fact]
+        public void FrequencySearchRefusesBadFrequenciesAndNoState()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            using (FrequencySearchForm dialog = new FrequencySearchForm())
+            {
+                Show(dialog, delegate
+                {
+                    TextBox frequency = Get<TextBox>(dialog, "theFrequencyEdit");
+
+                    frequency.Text = "25.0";
+                    AssertRefused(dialog, "did not pick a state");
+
+                    Get<ListBox>(dialog, "statesList").SelectedIndex = 0;
+                    AssertAccepted(dialog);
+
+                    frequency.Text = "";
+                    AssertRefused(dialog, "did not enter a frequency");
+                    frequency.Text = "155415";
+                    AssertRefused(dialog, "did not enter a decimal point");
+                    frequency.Text = "1400.0";
+                    AssertRefused(dialog, "1400.0. This is an invalid frequency");
+                });
             }
         }
 
