@@ -67,8 +67,8 @@ namespace DalviMex
 		}
 
 		/// <summary>
-		/// Keeps focus in the list until a state is picked, so the Search click can rely on a
-		/// selected item.
+		/// Keeps focus in the list, except for Cancel, until a state is picked, so the Search click
+		/// can rely on a selected item.
 		/// </summary>
 		private void statesList_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{	int index = statesList.SelectedIndex;
@@ -90,6 +90,15 @@ namespace DalviMex
 		private void statesList_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			CitySearchButton.Enabled = true;	// no validation, enable search button			
+		}
+
+		/// <summary>
+		/// Closing validates the boxes too; a refusal there must not keep the close box from
+		/// closing the dialog, which leaves theCity and theState unset.
+		/// </summary>
+		private void CitySearchForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		{
+			e.Cancel = false;
 		}
 
 		/// <summary> Clean up any resources being used.
@@ -235,6 +244,7 @@ namespace DalviMex
 			// 
 			// CityCancelButton
 			// 
+			this.CityCancelButton.CausesValidation = false;
 			this.CityCancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.CityCancelButton.Location = new System.Drawing.Point(376, 136);
 			this.CityCancelButton.Name = "CityCancelButton";
@@ -275,6 +285,7 @@ namespace DalviMex
 			this.Name = "CitySearchForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "City Search";
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CitySearchForm_FormClosing);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

@@ -140,6 +140,7 @@ namespace DalviMex
             // cancelButton
             // 
             this.cancelButton.AutoEllipsis = true;
+            this.cancelButton.CausesValidation = false;
             this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelButton.Location = new System.Drawing.Point(329, 135);
             this.cancelButton.Name = "cancelButton";
@@ -191,6 +192,7 @@ namespace DalviMex
             this.Name = "FrequencySearchForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Frequency Search";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrequencySearchForm_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

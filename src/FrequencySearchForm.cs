@@ -52,9 +52,9 @@ namespace DalviMex
         }
 
         /// <summary>
-        /// Setting e.Cancel keeps focus in the box until an entry passes all three checks, in
-        /// order: not empty, has a decimal point, parses within 25 to 1300 MHz. MaxLength 9 caps
-        /// input length, e.g. "155.41650".
+        /// Setting e.Cancel keeps focus in the box, except for Cancel, until an entry passes all
+        /// three checks, in order: not empty, has a decimal point, parses within 25 to 1300 MHz.
+        /// MaxLength 9 caps input length, e.g. "155.41650".
         /// </summary>
         private void theFrequencyEdit_Validating(object sender, CancelEventArgs e)
         {
@@ -101,7 +101,8 @@ namespace DalviMex
         }
 
         /// <summary>
-        /// Cancels leaving the list while no state is selected (SelectedIndex is -1).
+        /// Cancels leaving the list for any control but Cancel while no state is selected
+        /// (SelectedIndex is -1).
         /// </summary>
         private void statesList_Validating(object sender, CancelEventArgs e)
         {
@@ -124,6 +125,15 @@ namespace DalviMex
         {
             // enable the search button
             FreqSearchButton.Enabled = true;
+        }
+
+        /// <summary>
+        /// Closing validates the box and the list too; a refusal there must not keep the close box
+        /// from closing the dialog, which leaves theDFrequency and theState unset.
+        /// </summary>
+        private void FrequencySearchForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = false;
         }
 
         #endregion

@@ -42,8 +42,8 @@ namespace DalviMex
 		{}
 
 		/// <summary>
-		/// Nothing is chosen when the dialog opens, so this stops focus leaving the list until a
-		/// service is picked.
+		/// Nothing is chosen when the dialog opens, so this stops focus leaving the list, except for
+		/// Cancel, until a service is picked.
 		/// </summary>
 		private void servicesList_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -84,6 +84,15 @@ namespace DalviMex
 			SearchButton.Enabled = true;	// no validation, enable search button			
 		}
 
+		/// <summary>
+		/// Closing validates the lists too; a refusal there must not keep the close box from
+		/// closing the dialog, which leaves theService and theState unset.
+		/// </summary>
+		private void ServiceSearchForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		{
+			e.Cancel = false;
+		}
+
 		/// <summary> Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose( bool disposing )
@@ -115,6 +124,7 @@ namespace DalviMex
             // 
             // cancelButton
             // 
+            this.cancelButton.CausesValidation = false;
             this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelButton.Location = new System.Drawing.Point(365, 202);
             this.cancelButton.Name = "cancelButton";
@@ -284,6 +294,7 @@ namespace DalviMex
             this.Controls.Add(this.SearchButton);
             this.Name = "ServiceSearchForm";
             this.Text = "Service Search";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ServiceSearchForm_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -137,6 +137,37 @@ namespace DalviMex.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(CitySearchForm), "CityCancelButton")]
+        [InlineData(typeof(FrequencySearchForm), "cancelButton")]
+        [InlineData(typeof(ServiceSearchForm), "cancelButton")]
+        public void CancelAndTheCloseBoxCloseBeforeAnythingIsEntered(Type type, string cancelName)
+        {
+            foreach (bool closeBox in new[] { false, true })
+                using (Form dialog = (Form)Activator.CreateInstance(type))
+                {
+                    Show(dialog, delegate
+                    {
+                        Button cancel = Get<Button>(dialog, cancelName);
+                        // the first box has the focus, as when the dialog opens
+                        dialog.SelectNextControl(null, true, true, true, true);
+                        if (closeBox)
+                        {
+                            dialog.Close();
+                            Assert.False(dialog.Visible);
+                        }
+                        else
+                        {
+                            // a click moves the focus to the button before it clicks
+                            cancel.Select();
+                            cancel.PerformClick();
+                            Assert.Empty(messages);
+                            Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
+                        }
+                    });
+                }
+        }
+
         [Fact]
         public void FrequencySearchGivesTheFrequencyAndTheStateCode()
         {
