@@ -138,17 +138,16 @@ namespace DalviMex.Tests
         }
 
         [Theory]
-        [InlineData(typeof(CitySearchForm), "CityCancelButton")]
-        [InlineData(typeof(FrequencySearchForm), "cancelButton")]
-        [InlineData(typeof(ServiceSearchForm), "cancelButton")]
-        public void CancelAndTheCloseBoxCloseBeforeAnythingIsEntered(Type type, string cancelName)
+        [InlineData(typeof(CitySearchForm))]
+        [InlineData(typeof(FrequencySearchForm))]
+        [InlineData(typeof(ServiceSearchForm))]
+        public void CancelAndTheCloseBoxCloseBeforeAnythingIsEntered(Type type)
         {
             foreach (bool closeBox in new[] { false, true })
                 using (Form dialog = (Form)Activator.CreateInstance(type))
                 {
                     Show(dialog, delegate
                     {
-                        Button cancel = Get<Button>(dialog, cancelName);
                         // the first box has the focus, as when the dialog opens
                         dialog.SelectNextControl(null, true, true, true, true);
                         if (closeBox)
@@ -159,6 +158,7 @@ namespace DalviMex.Tests
                         else
                         {
                             // a click moves the focus to the button before it clicks
+                            Button cancel = (Button)dialog.CancelButton;
                             cancel.Select();
                             cancel.PerformClick();
                             Assert.Empty(messages);
