@@ -88,7 +88,7 @@ namespace DalviMex
             // itself make the text parse. Values exactly 25 and 1300 are accepted.
             if (!float.TryParse(f, out theValue) || theValue < 25.0f || theValue > 1300.0f)
             {
-                string msg = "Your entered the frequency " + f.ToString()
+                string msg = "Your entered the frequency " + f
                    + ". This is an invalid frequency.\nValid frequencies are between 25.0000 and 1300.0000 Mhz.";
                 MessageBox.Show(msg, "Radio Guide's Public Safety Database", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
